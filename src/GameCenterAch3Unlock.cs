@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class GameCenterAch3Unlock : MonoBehaviour
+{
+    void Start()
+    {
+        // Progress is a percentage, so 100.0 reports the achievement fully completed.
+        Social.ReportProgress("exampleach3", 100.0, result => {
+            if (result) {
+                Debug.Log("achievement report success");
+            }
+            else {
+                Debug.Log("achievement report fail");
+            }
+        });
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class mobilePauseScreenSetParent : MonoBehaviour {
+
+	public bool isMobile;
+
+	void Awake ()
+	{
+		if (isMobile == true)
+		{
+
+		}
+	}
+}
