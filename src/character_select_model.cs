@@ -40,6 +40,16 @@ public class character_select_model : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
+		if (IsPlayer1)
+		{
+			moves_list.Player1NameMoves = NameComponent.text;
+		}
+
+		if (IsPlayer2)
+		{
+			moves_list.Player2NameMoves = NameComponent.text;
+		}
+
 		if (NameComponent.text == "Living Dead")
 		{
 			ActiveModel = Model01;

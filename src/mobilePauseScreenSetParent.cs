@@ -8,7 +8,7 @@ public class mobilePauseScreenSetParent : MonoBehaviour {
 	{
 		if (isMobile == true)
 		{
-
+			transform.parent = GameObject.Find("Game").transform;
 		}
 	}
 }

@@ -8,8 +8,8 @@ public class projectile_position_override : MonoBehaviour {
     //Use this script to override a projectiles position at start.
 	public bool OverridePosition;
     private bool IsPlayer1;
-    private float XOffset;
-    private float YOffset;
+    public float XOffset;
+    public float YOffset;
     public bool OverrideY;
     public float StartingY;
     /// <summary>
