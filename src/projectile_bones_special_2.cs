@@ -29,6 +29,7 @@ public class projectile_bones_special_2 : MonoBehaviour {
 		// Waits so that movement from other scripts can happen first. The actual delay is at least
 		// one frame.
 		yield return new WaitForSeconds(0.001f);
+		float MovedX = gameObject.transform.position.x;
 		
 		
 		// Moving right while P1 is on the left puts it at P1's X minus OffsetX.
@@ -46,16 +47,15 @@ public class projectile_bones_special_2 : MonoBehaviour {
 			}
 		}
 		
-		// These checks use the position that may have just changed above, so the P2 cases can
-		// override the P1 result.
-		if(StartingX < gameObject.transform.position.x){
+		// These checks use the position from before the P1 cases, so they can't override them.
+		if(StartingX < MovedX){
 				
 				if(Player2.transform.position.x < Player1.transform.position.x){
 					gameObject.transform.position = new Vector3(Player2.transform.position.x - OffsetX, OffsetY, gameObject.transform.position.z);
 				}
 			}
 			
-			if(StartingX > gameObject.transform.position.x){
+			if(StartingX > MovedX){
 				
 				if(Player2.transform.position.x > Player1.transform.position.x){
 					gameObject.transform.position = new Vector3(Player2.transform.position.x + OffsetX, OffsetY, gameObject.transform.position.z);

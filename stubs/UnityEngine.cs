@@ -303,6 +303,11 @@ namespace UnityEngine
 				Time.frameCount++;
 				Time.deltaTime = Time.captureFramerate > 0 ? 1f / Time.captureFramerate : 1f / 60;
 				Time.now += Time.deltaTime;
+				// Physics steps first, as in Unity, so a script sees its projectile moved when it next looks.
+				foreach (Rigidbody body in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Rigidbody>()).ToList())
+				{
+					body.transform.position += body.velocity * Time.deltaTime;
+				}
 				foreach (MonoBehaviour behaviour in Live().Where(b => !b.started))
 				{
 					behaviour.started = true;
@@ -321,10 +326,6 @@ namespace UnityEngine
 				}
 				Send("LateUpdate");
 				Send("OnGUI");
-				foreach (Rigidbody body in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Rigidbody>()).ToList())
-				{
-					body.transform.position += body.velocity * Time.deltaTime;
-				}
 				EndFrame();
 			}
 		}
