@@ -89,6 +89,8 @@ public class BattleTests : SceneTest
 		Assert.True(UFE.paused);
 		mobile.PauseGame();
 		Assert.False(UFE.paused);
+		mobile.PauseGame();
+		Assert.True(UFE.paused);
 
 		pause_menu_force menu = Make("Menu").AddComponent<pause_menu_force>();
 		(menu.YesButton, menu.NoButton) = (Make("Yes", false), Make("No", false));

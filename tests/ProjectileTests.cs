@@ -68,6 +68,10 @@ public class ProjectileTests : SceneTest
 		Assert.Equal(new Vector3(2, 1, 0), bones.transform.position);
 		EngineHost.Play(1);
 		Assert.Equal(new Vector3(-6, 1, 0), bones.transform.position);
+		GameObject.Find("Player1").transform.position = new Vector3(9, 0, 0);
+		bones = Fly<projectile_bones_special_2>(60, b => (b.OffsetX, b.OffsetY) = (3, 1));
+		EngineHost.Play(1);
+		Assert.Equal(new Vector3(2, 1, 0), bones.transform.position);
 	}
 
 	[Fact]
