@@ -342,10 +342,9 @@ namespace UnityEngine
 
 		static void EndFrame()
 		{
+			if (levelToLoad >= 0) doomed.AddRange(objects.Where(o => o.transform.parent == null && !o.keep));
 			for (; doomed.Count > 0; doomed.RemoveAt(0)) Kill(doomed[0]);
 			if (levelToLoad < 0) return;
-			foreach (GameObject root in objects.Where(o => o.transform.parent == null && !o.keep).ToList()) Kill(root);
-			for (; doomed.Count > 0; doomed.RemoveAt(0)) Kill(doomed[0]);
 			Application.loadedLevel = levelToLoad;
 			levelToLoad = -1;
 			Debug.Log("Loaded level " + Application.loadedLevel);
