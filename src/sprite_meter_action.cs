@@ -104,5 +104,6 @@ public class sprite_meter_action : MonoBehaviour {
         GuiHasBeenReset = true;
         gameObject.transform.localScale = StartingVectorScale;
         gameObject.GetComponent<CanvasGroup>().alpha = ResetStartingAlphaLevel;
+        StartingAlphaLevel = ResetStartingAlphaLevel;
     }
 }

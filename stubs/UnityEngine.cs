@@ -303,15 +303,15 @@ namespace UnityEngine
 				Time.frameCount++;
 				Time.deltaTime = Time.captureFramerate > 0 ? 1f / Time.captureFramerate : 1f / 60;
 				Time.now += Time.deltaTime;
-				// Physics steps first, as in Unity, so a script sees its projectile moved when it next looks.
-				foreach (Rigidbody body in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Rigidbody>()).ToList())
-				{
-					body.transform.position += body.velocity * Time.deltaTime;
-				}
 				foreach (MonoBehaviour behaviour in Live().Where(b => !b.started))
 				{
 					behaviour.started = true;
 					behaviour.Call("Start");
+				}
+				// As in Unity, physics steps after the pending Start calls and before Update, so a velocity set in Start moves the body this frame.
+				foreach (Rigidbody body in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Rigidbody>()).ToList())
+				{
+					body.transform.position += body.velocity * Time.deltaTime;
 				}
 				Send("Update");
 				foreach (Invocation invocation in invokes.ToList())

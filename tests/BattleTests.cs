@@ -132,6 +132,9 @@ public class BattleTests : SceneTest
 		group.alpha = 0.7f;
 		EngineHost.Play(1);
 		Assert.Equal(0.7f, group.alpha);
+		UFE.config.player2Character.currentGaugePoints = 50;
+		EngineHost.Play(1);
+		Assert.Equal(0.01f, group.alpha);
 	}
 
 	[Fact]

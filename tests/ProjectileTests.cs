@@ -5,9 +5,12 @@ public class ProjectileTests : SceneTest
 {
 	static T Fly<T>(float velocityX, System.Action<T> inspector) where T : Component, new()
 	{
-		T projectile = Load<T>(inspector);
-		projectile.gameObject.AddComponent<Rigidbody>().velocity = new Vector3(velocityX, 0, 0);
-		return projectile;
+		return Load<T>(projectile =>
+		{
+			inspector(projectile);
+			projectile.gameObject.AddComponent<Rigidbody>();
+			projectile.gameObject.AddComponent<projectile_velocity>().VelocityX = velocityX;
+		});
 	}
 
 	[Fact]
@@ -18,7 +21,7 @@ public class ProjectileTests : SceneTest
 		shot.gameObject.AddComponent<projectile_rotate>().RotationSpeed = 10;
 		(shot.VelocityX, shot.DestroyOnGround, shot.GroundDestroyParticle) = (6, true, Make("Sparks", false));
 		EngineHost.Play(9);
-		Assert.Equal(0.8f, shot.transform.position.x, 4);
+		Assert.Equal(0.9f, shot.transform.position.x, 4);
 		Assert.Equal(Quaternion.Euler(0, 0, -90).z, shot.transform.rotation.z, 4);
 		GameObject ground = Make("Ground");
 		shot.gameObject.SendMessage("OnCollisionEnter", new Collision { gameObject = ground });
@@ -28,7 +31,7 @@ public class ProjectileTests : SceneTest
 		shot.gameObject.SendMessage("OnCollisionEnter", new Collision { gameObject = ground });
 		EngineHost.Play(1);
 		Assert.True(shot == null);
-		Assert.Equal(0.9f, GameObject.Find("Sparks(Clone)").transform.position.x, 4);
+		Assert.Equal(1.0f, GameObject.Find("Sparks(Clone)").transform.position.x, 4);
 
 		GameObject low = Make("Low"), high = Make("High");
 		(low.transform.position, high.transform.position) = (new Vector3(0, 0.5f, 0), new Vector3(0, 1, 0));
@@ -64,12 +67,12 @@ public class ProjectileTests : SceneTest
 	{
 		Make("Player1").transform.position = new Vector3(-4, 0, 0);
 		Make("Player2").transform.position = new Vector3(5, 0, 0);
-		projectile_bones_special_2 bones = Fly<projectile_bones_special_2>(60, b => (b.OffsetX, b.OffsetY) = (2, 1));
+		projectile_bones_special_2 bones = Fly<projectile_bones_special_2>(30, b => (b.OffsetX, b.OffsetY) = (2, 1));
 		Assert.Equal(new Vector3(2, 1, 0), bones.transform.position);
 		EngineHost.Play(1);
 		Assert.Equal(new Vector3(-6, 1, 0), bones.transform.position);
 		GameObject.Find("Player1").transform.position = new Vector3(9, 0, 0);
-		bones = Fly<projectile_bones_special_2>(60, b => (b.OffsetX, b.OffsetY) = (3, 1));
+		bones = Fly<projectile_bones_special_2>(30, b => (b.OffsetX, b.OffsetY) = (3, 1));
 		EngineHost.Play(1);
 		Assert.Equal(new Vector3(2, 1, 0), bones.transform.position);
 	}
