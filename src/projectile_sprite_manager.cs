@@ -54,11 +54,11 @@ public class projectile_sprite_manager : MonoBehaviour {
         // exactly zero matches neither branch.
         if (BeginScaling && transform.localScale.y < MaxScale.y && transform.localScale.x < 0)
         {
-            transform.localScale += new Vector3(gameObject.transform.localScale.x - ScaleSpeed, gameObject.transform.localScale.y + ScaleSpeed, gameObject.transform.localScale.z + ScaleSpeed);
+            transform.localScale = new Vector3(gameObject.transform.localScale.x - ScaleSpeed, gameObject.transform.localScale.y + ScaleSpeed, gameObject.transform.localScale.z + ScaleSpeed);
         }
         else if (BeginScaling && transform.localScale.y < MaxScale.y && transform.localScale.x > 0)
         {
-            transform.localScale += new Vector3(gameObject.transform.localScale.x + ScaleSpeed, gameObject.transform.localScale.y + ScaleSpeed, gameObject.transform.localScale.z + ScaleSpeed);
+            transform.localScale = new Vector3(gameObject.transform.localScale.x + ScaleSpeed, gameObject.transform.localScale.y + ScaleSpeed, gameObject.transform.localScale.z + ScaleSpeed);
         }
     }
 }

@@ -25,16 +25,15 @@ public class title_intro_fade : MonoBehaviour {
         if (FadingIn == true
             &&SpriteComponent.color.a < 1)
         {
-            // The speed is added per frame with no deltaTime. With the default 5, alpha jumps past
-            // 1 in one frame and falls back to 0 in one frame.
-            SpriteAlpha += FadeInSpeed;
+            // The speed is alpha per second. With the default 5, the fade takes 0.2 s each way.
+            SpriteAlpha += FadeInSpeed * Time.deltaTime;
             SpriteComponent.color = new Color(1, 1, 1, SpriteAlpha);
         }
 
         if (FadingOut == true
             && SpriteComponent.color.a > 0f)
         {
-            SpriteAlpha -= FadeOutSpeed;
+            SpriteAlpha -= FadeOutSpeed * Time.deltaTime;
             SpriteComponent.color = new Color(1, 1, 1, SpriteAlpha);
         }
     }

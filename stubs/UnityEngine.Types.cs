@@ -132,6 +132,14 @@ namespace UnityEngine
 		public static int captureFramerate;
 	}
 
+	public static class Mathf
+	{
+		public static float Max(float a, float b)
+		{
+			return Math.Max(a, b);
+		}
+	}
+
 	public static class Input
 	{
 		internal static Dictionary<KeyCode, int> pressed = new Dictionary<KeyCode, int>();

@@ -171,7 +171,7 @@ public class BattleTests : SceneTest
 		Assert.Equal(0.125f, control.SkeletonAttacment.transform.localScale.x, 4);
 		Object.Destroy(status);
 		EngineHost.Play(10);
-		Assert.InRange(control.SkeletonAttacment.transform.localScale.x, -0.03f, 0);
+		Assert.Equal(0, control.SkeletonAttacment.transform.localScale.x);
 	}
 
 	[Fact]

@@ -15,7 +15,6 @@ public class MenuTests : SceneTest
 		intro.TitleContainerSpeed = 6;
 		title_intro_fade fade = Make("Logo").AddComponent<title_intro_fade>();
 		fade.SpriteComponent = fade.gameObject.AddComponent<SpriteRenderer>();
-		fade.FadeInSpeed = fade.FadeOutSpeed = 0.1f;
 		Seconds(0.5f);
 		Assert.Equal(7, intro.TitleContainer.transform.position.x, 2);
 		Assert.True(fade.SpriteComponent.color.a >= 1);

@@ -87,11 +87,12 @@ public class ProjectileTests : SceneTest
 		renderer.enabled = false;
 		projectile_position_override placed = Load<projectile_position_override>(p => (p.OverrideY, p.StartingY, p.OverridePosition, p.XOffset, p.YOffset) = (true, 2, true, 1, 0.5f));
 		Assert.Equal(2, placed.transform.position.y);
-		EngineHost.Play(6);
+		EngineHost.Play(25);
 		Assert.Equal(Quaternion.Euler(0, 180, 0), right.transform.rotation);
 		Assert.Equal(Quaternion.identity, left.transform.rotation);
 		Assert.True(renderer.enabled);
-		Assert.True(sprite.transform.localScale.x < 0 && sprite.transform.localScale.y >= 3);
+		Assert.Equal(-sprite.transform.localScale.y, sprite.transform.localScale.x, 4);
+		Assert.InRange(sprite.transform.localScale.y, 3, 3.11f);
 		Assert.Equal(new Vector3(1, 2.5f, 0), placed.transform.position);
 	}
 }
