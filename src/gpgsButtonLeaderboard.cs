@@ -3,10 +3,6 @@ using GooglePlayGames;
 
 public class gpgsButtonLeaderboard : MonoBehaviour {
 
-	public gpgsButtonLeaderboard()
-	{
-	}
-
 	public void OpenGPGSLeaderboard()
 	{
 		UnityEngine.Social.ShowLeaderboardUI();
