@@ -28,8 +28,7 @@ public class character_select_model_destroy : MonoBehaviour {
 		{
 			GameObject.Find("Main Camera").transform.position =  new Vector3( 0f, 1f, -10f);
 			GameObject.Find("Main Camera").GetComponent<Camera>().fieldOfView = 60f;
-			Quaternion rotation = Quaternion.Euler( 7f, 0f, 0f);
-			GameObject.Find("Main Camera").transform.rotation = Quaternion.Slerp(rotation, rotation, 0);
+			GameObject.Find("Main Camera").transform.rotation = Quaternion.Euler( 7f, 0f, 0f);
 		}
 	}
 }
