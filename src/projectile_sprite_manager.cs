@@ -19,7 +19,7 @@ public class projectile_sprite_manager : MonoBehaviour {
 	void Start () {
         if (Scaling)
         {
-            gameObject.transform.localScale = new Vector3(StartingScale.x, StartingScale.y, StartingScale.z);
+            gameObject.transform.localScale = StartingScale;
         }        
         StartingX = gameObject.transform.position.x;
         StartCoroutine("CompareLocation");

@@ -26,7 +26,7 @@ public class projectile_velocity : MonoBehaviour {
                 // Destroy takes effect at the end of the frame, so the position is still valid for
                 // the particle below.
                 Destroy(gameObject);
-                Instantiate(GroundDestroyParticle, new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z), Quaternion.identity);
+                Instantiate(GroundDestroyParticle, gameObject.transform.position, Quaternion.identity);
 
             }
         }
