@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class nightmare_manager : MonoBehaviour {
   public bool IsNightmareParent;
-  GameObject NightmareObject;
+  GameObject CameraObject;
   public GameObject NightmareChild;
 	
 	public Sprite Frame1;
@@ -38,8 +38,8 @@ public class nightmare_manager : MonoBehaviour {
 		
 		if(IsNightmareParent == true){
 			// Requires an object named exactly "Main Camera", or the next line throws.
-			NightmareObject = GameObject.Find("Main Camera");
-			gameObject.transform.parent = NightmareObject.transform;
+			CameraObject = GameObject.Find("Main Camera");
+			gameObject.transform.parent = CameraObject.transform;
 			}
 		
 		NightmareChild.GetComponent<SpriteRenderer>().sprite = Frame1;
@@ -51,8 +51,8 @@ public class nightmare_manager : MonoBehaviour {
 		if(IsNightmareParent == true){
 			
 				// Copies the camera pose every frame, so the overlay stays fixed to the view.
-				gameObject.transform.rotation = NightmareObject.transform.rotation;
-				gameObject.transform.position = NightmareObject.transform.position;
+				gameObject.transform.rotation = CameraObject.transform.rotation;
+				gameObject.transform.position = CameraObject.transform.position;
 			}
 		
 		NightmareChild.GetComponent<SpriteRenderer>().color = NightmareChild.GetComponent<SpriteRenderer>().color - TempColor;
