@@ -12,7 +12,7 @@ public class scene_fade_out : MonoBehaviour {
         // Alpha rises by FadeSpeed per second from zero; at 0.15 it reaches full opacity after
         // about 6.7 seconds.
         TempColor = new Color(0, 0, 0, FadeSpeed);
-        GetComponent<GUITexture>().color = new Color(0,0,0,0);
+        GetComponent<GUITexture>().color = Color.clear;
         GUI.depth = 1001;
     }
     void Update () 
